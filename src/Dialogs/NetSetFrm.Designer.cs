@@ -10,7 +10,7 @@ namespace RalroNix.Dialogs
             {
                 components.Dispose();
             }
-            this.Hide();
+            if (disposing) this.Hide();
         }
 
         private void InitializeComponent()

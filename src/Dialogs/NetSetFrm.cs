@@ -1401,6 +1401,18 @@ namespace RalroNix.Dialogs
 
                 }
                 #endregion
+
+                //服务器1、2的数据包按M_NetDataPacks的顺序存入配置数据
+                MainFrm.m_ComData.m_NetDataPacks.NetPackReg1 = MainFrm.m_NetDataPackArr1[0];
+                MainFrm.m_ComData.m_NetDataPacks.NetPackRegResp1 = MainFrm.m_NetDataPackArr1[1];
+                MainFrm.m_ComData.m_NetDataPacks.NetPackHeart1 = MainFrm.m_NetDataPackArr1[2];
+                MainFrm.m_ComData.m_NetDataPacks.NetPackHeartResp1 = MainFrm.m_NetDataPackArr1[3];
+                MainFrm.m_ComData.m_NetDataPacks.NetPackDisConn1 = MainFrm.m_NetDataPackArr1[4];
+                MainFrm.m_ComData.m_NetDataPacks.NetPackReg2 = MainFrm.m_NetDataPackArr2[0];
+                MainFrm.m_ComData.m_NetDataPacks.NetPackRegResp2 = MainFrm.m_NetDataPackArr2[1];
+                MainFrm.m_ComData.m_NetDataPacks.NetPackHeart2 = MainFrm.m_NetDataPackArr2[2];
+                MainFrm.m_ComData.m_NetDataPacks.NetPackHeartResp2 = MainFrm.m_NetDataPackArr2[3];
+                MainFrm.m_ComData.m_NetDataPacks.NetPackDisConn2 = MainFrm.m_NetDataPackArr2[4];
             }
             catch
             {

@@ -509,7 +509,7 @@ namespace RalroNix.Dialogs
             {
                 components.Dispose();
             }
-            this.Hide();
+            if (disposing) this.Hide();
         }
 
         #region WinForm Designer generated code

@@ -202,8 +202,8 @@ namespace RalroNix.ModBus
       public void SetSendPoint(string m_sAddress="192.168.1.255",int m_nPort=9988)
         {
            
-            m_SendPoint = new IPEndPoint(IPAddress.Parse(MyNetBase.m_IpSendPoint), Convert.ToInt32(MyNetBase.m_IpPort));
-            m_RevPoint = new IPEndPoint(IPAddress.Parse(MyNetBase.m_IpRevPoint), Convert.ToInt32(MyNetBase.m_IpPort));
+            m_SendPoint = new IPEndPoint(IPAddress.Parse(m_IpSendPoint), Convert.ToInt32(m_IpPort));
+            m_RevPoint = new IPEndPoint(IPAddress.Parse(m_IpRevPoint), Convert.ToInt32(m_IpPort));
            
         }
 
@@ -348,7 +348,7 @@ namespace RalroNix.ModBus
                     MainFrm.SleepOnTime(1, 10,true);
                     if ( MyNetBase.m_UdpBroadcastClient==null|| visitNum < 0|| visitNum >= MyNetBase.m_UdpBroadcastClient.Length ||MyNetBase.m_UdpBroadcastClient[visitNum] == null){
 
-                        if (MainFrm.m_LangeageSelect == RalroNix.ModBus.Language.Chinese)
+                        if (MainFrm.m_LangeageSelect == RalroNix.Language.Chinese)
                              MessageBox.Show("设备与电脑直连时请先连接好设备再打开配置软件,即将退出程序，再次打开即可!");
                         else
                              MessageBox.Show("Please make sure the device connected first, then open RalroNix configuration software!");

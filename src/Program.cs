@@ -1,0 +1,25 @@
+using System;
+using System.Windows.Forms;
+
+namespace RalroNix
+{
+    static class Program
+    {
+        /// <summary>
+        /// 应用程序的主入口点
+        /// 参数1（可选）：搜索设备时发送的地址，默认为广播地址255.255.255.255
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            if (args.Length > 0)
+            {
+                MainFrm.m_UdpNetClient.m_IpSendPoint = args[0];
+            }
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainFrm());
+            Environment.Exit(0);    //搜索后接收线程仍在运行，直接结束进程
+        }
+    }
+}
