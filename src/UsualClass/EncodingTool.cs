@@ -11,13 +11,13 @@ namespace RalroNix.UsualClass
         //新增ASCII方法
         public static byte[] EncodingASCII(string buf)
         {
-            byte[] datas = Encoding.Unicode.GetBytes(buf);
+            byte[] datas = Encoding.ASCII.GetBytes(buf);
             return datas;
         }
 
         public string DecodingASCII(byte[] bt)
         {
-            string datas = Encoding.Unicode.GetString(bt);
+            string datas = Encoding.ASCII.GetString(bt);
             return datas;
         }
 
@@ -117,11 +117,8 @@ namespace RalroNix.UsualClass
                 mHex = headStr + footStr;
             }
 
-            char[] lChars = mHex.ToArray();
-
             System.Text.ASCIIEncoding aSCIIEncoding = new System.Text.ASCIIEncoding();// ASCIIEncoding类：
-            byte[] bt = new byte[lChars.Length];
-            bt = aSCIIEncoding.GetBytes(lChars);
+            byte[] bt = HexstrToToByte(mHex);
             string mStr = aSCIIEncoding.GetString(bt);
 
             return mStr;
@@ -233,7 +230,7 @@ namespace RalroNix.UsualClass
 
         public static bool IsHexadecimal(string str)
         {
-            return Regex.IsMatch(str, @"[A-Fa-f0-9]+$");
+            return Regex.IsMatch(str, @"^[A-Fa-f0-9]+$");
 
         }
 
@@ -478,7 +475,7 @@ namespace RalroNix.UsualClass
                 int tmpt = t << s * i;
                 int res = Num & tmpt;
                 //最高位位移动
-                res = res >> s * i;
+                res = (res >> s * i) & t;
                 fourNum[i] = (byte)res;
             }
             return fourNum;
@@ -680,19 +677,19 @@ namespace RalroNix.UsualClass
 
             return ipCode;
         }
-        public byte IPToByte(string str1, string str2, string str3, string str4)
+        public uint IPToByte(string str1, string str2, string str3, string str4)
         {
-            byte result;
+            uint result;
             uint ipCode = (uint)(0xFFFFFF00 | byte.Parse(str4));
             ipCode = (uint)(ipCode & 0xFFFF00FF | (uint.Parse(str3) << 8));
             ipCode = (uint)(ipCode & 0xFF00FFFF | (uint.Parse(str2) << 16));
             ipCode = (uint)(ipCode & 0x00FFFFFF | (uint.Parse(str1) << 24));
           
-            result =  Convert.ToByte(ipCode);
+            result =  ipCode;
             return result;
         }
 
-        public string[] ByteToIP(byte by)
+        public string[] ByteToIP(uint by)
         {
             string[] str = new string[4];
 
@@ -751,7 +748,7 @@ namespace RalroNix.UsualClass
         {
             try
             {
-                if (IsNumberic(value.ToString(), out value) && value < max && value > min)
+                if (IsNumberic(value.ToString(), out value) && value <= max && value >= min)
                 {
                     return true;
                 }
@@ -761,14 +758,14 @@ namespace RalroNix.UsualClass
                 return false;
             }
 
-            return true;
+            return false;
         }
 
         public bool FigSingleData(float value, int max, int min)
         {
             try
             {
-                if (IsSingleNumberic(value.ToString(), out value) && value < max && value > min)
+                if (IsSingleNumberic(value.ToString(), out value) && value <= max && value >= min)
                 {
                     return true;
                 }
@@ -778,7 +775,7 @@ namespace RalroNix.UsualClass
                 return false;
             }
 
-            return true;
+            return false;
         }
 
         /// <summary>

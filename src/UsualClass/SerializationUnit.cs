@@ -15,7 +15,7 @@ namespace RalroNix.UsualClass
             BinaryFormatter formatter = new BinaryFormatter();
             formatter.Serialize(stream, obj);
             stream.Position = 0;
-            byte[] bytes = stream.GetBuffer();
+            byte[] bytes = new byte[stream.Length];
             stream.Read(bytes, 0, bytes.Length);
             stream.Close();
             return bytes;

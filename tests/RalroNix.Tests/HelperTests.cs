@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using RalroNix.ModBus;
 using RalroNix.UsualClass;
 using Xunit;
@@ -20,6 +22,12 @@ namespace RalroNix.Tests
             Assert.Equal("01AB", m_Tool.ToHexString1(new byte[] { 0x01, 0xAB }));
             //奇数位在后面补0
             Assert.Equal(new byte[] { 0x01, 0x0F, 0x30 }, m_Tool.strToToHexByte("01 0F 3"));
+            //ASCII：一个字符一个字节
+            Assert.Equal(new byte[] { 0x41, 0x42, 0x31 }, EncodingTool.EncodingASCII("AB1"));
+            Assert.Equal("AB1", m_Tool.DecodingASCII(new byte[] { 0x41, 0x42, 0x31 }));
+            Assert.Equal("AB1", EncodingTool.HexToASCII("414231"));
+            Assert.True(EncodingTool.IsHexadecimal("0aF9"));
+            Assert.False(EncodingTool.IsHexadecimal("xyz12"));
         }
 
         [Fact]
@@ -37,6 +45,16 @@ namespace RalroNix.Tests
             Assert.Equal(new byte[] { 10, 0, 0, 255 }, m_Tool.BytesToIP("10.0.0.255"));
             Assert.True(m_Tool.IsRightIP("10.0.0.255"));
             Assert.ThrowsAny<System.FormatException>(() => m_Tool.IsRightIP("10.0.x.1"));
+            //每段0~255，含两端
+            Assert.True(m_Tool.IsRightIP("255.255.255.0"));
+            Assert.False(m_Tool.IsRightIP("10.0.0.256"));
+            Assert.False(m_Tool.IsRightIP("10.-1.0.1"));
+            Assert.True(m_Tool.FigSingleData(600, 600, 0));
+            Assert.False(m_Tool.FigSingleData(601, 600, 0));
+            Assert.False(m_Tool.FigSingleData(1.5f, 600, 0));
+            //IP与32位数值互转
+            Assert.Equal(0x0A000105u, m_Tool.IPToByte("10", "0", "1", "5"));
+            Assert.Equal(new[] { "10", "0", "1", "5" }, m_Tool.ByteToIP(0x0A000105u));
         }
 
         [Fact]
@@ -44,6 +62,12 @@ namespace RalroNix.Tests
         {
             List<int> list = new List<int> { 1, 2, 3 };
             Assert.Equal(list, (List<int>)SerializationUnit.DeserializeObject(SerializationUnit.SerializeObject(list)));
+            //只有序列化写入的字节
+            using (MemoryStream stream = new MemoryStream())
+            {
+                new BinaryFormatter().Serialize(stream, list);
+                Assert.Equal(stream.ToArray(), SerializationUnit.SerializeObject(list));
+            }
 
             Dictionary<string, object> dic = new Dictionary<string, object> { { "ip", "127.0.0.2" }, { "port", 9988 } };
             Assert.Equal(dic, SerializationUnit.DeserializeDic(SerializationUnit.SerializeDic(dic)));

@@ -97,10 +97,10 @@ namespace RalroNix.Tests
                 Type(frm, "tbTCPPort", "502");
                 frm.SaveConfig(m_File);
 
-                //超出范围的端口：提示并保留原值
+                //超出0~65535的端口：不采用，存为0
                 Type(frm, "tbTCPPort", "70000");
-                Assert.Equal(new[] { "监听端口设置错误！" }, UI.Run(() => Assert.True(frm.SaveConfig(m_File))));
-                Assert.Equal(502, MainFrm.m_ComData.m_Config.listenport);
+                Assert.Empty(UI.Run(() => Assert.True(frm.SaveConfig(m_File))));
+                Assert.Equal(0, MainFrm.m_ComData.m_Config.listenport);
 
                 //错误的IP：提示且不保存
                 File.Delete(m_File);
