@@ -88,7 +88,7 @@ namespace RalroNix.Dialogs
 
             if (MainFrm.m_UdpNetClient != null)
             {
-                MainFrm.m_UdpNetClient.SetSendPoint("192.168.1.255", 9988);
+                MainFrm.m_UdpNetClient.SetSendPoint(MainFrm.m_UdpNetClient.m_IpSendPoint, 9988);
                 MainFrm.m_UdpNetClient.ReceiveData();
                 Byte[] sendbufferc = MainFrm.m_UdpNetClient.SetUdpReadData(true, 0, 0, 0, 0, 0, 0, 0, 0);
                 MainFrm.m_UdpNetClient.Send_mul(sendbufferc, MainFrm.m_UdpNetClient.m_SendPoint);

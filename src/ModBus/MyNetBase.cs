@@ -112,6 +112,7 @@ namespace RalroNix.ModBus
         /// <param name="netstyle"></param>
         public MyNetBase(NetStyleWork netstyle)
         {
+            NetStyleWork = netstyle;
             if (netstyle == NetStyleWork.UDP)
             {
                 if (m_UdpBaseClient == null)
@@ -290,7 +291,7 @@ namespace RalroNix.ModBus
                 return false;
             try
             {
-                IPEndPoint epTo = new IPEndPoint(IPAddress.Parse(ipPoint), System.Convert.ToInt32(IpPort));
+                IPEndPoint epTo = new IPEndPoint(IPAddress.Parse(ipPoint), System.Convert.ToInt32(ipPort));
                 m_UdpBaseClient.Connect(epTo);
             }
             catch
@@ -387,18 +388,20 @@ namespace RalroNix.ModBus
             string strReturn = string.Empty;
             string strByteReturn = string.Empty;
 
-            result = false;
+            result = true;  //等待应答，收到后或超过NETTIMEOUT结束
             string[] strIPPoint = point.ToString().Split(':');
             int available = 0;
             byte[] receivebuff = null;
             IPEndPoint remote = new IPEndPoint(IPAddress.Parse(strIPPoint[0]), System.Convert.ToInt32(strIPPoint[1]));
-            while (result)
+            Stopwatch watch = Stopwatch.StartNew();
+            while (result && watch.ElapsedMilliseconds < NETTIMEOUT)
             {
                 receivebuff = new byte[1024];
                 m_UdpBaseClient.Send(buff, buff.Length, point);
                 available = m_UdpBaseClient.Available;
                 if (available <= 0)
                 {
+                    System.Threading.Thread.Sleep(10);
                 }
                 else
                 {
@@ -406,6 +409,7 @@ namespace RalroNix.ModBus
                     {
                         receivebuff = m_UdpBaseClient.Receive(ref remote);
                         strByteReturn = BitConverter.ToString(receivebuff);
+                        result = false;
                     }
                     catch (Exception)
                     {
@@ -413,7 +417,7 @@ namespace RalroNix.ModBus
                     }
                 }
             }
-            return strReturn;
+            return strByteReturn;
         }
 
         /// <summary>
@@ -440,8 +444,9 @@ namespace RalroNix.ModBus
             int num = GetLocalIPNum();
             if (m_UdpBroadcastClient[no] == null)
             {
+                return null;
             }
-            if (m_UdpBroadcastClient[no].Available < 0)
+            if (m_UdpBroadcastClient[no].Available <= 0)
                 return null;
             else
             {
@@ -463,7 +468,7 @@ namespace RalroNix.ModBus
             {
                 m_UdpBaseClient = new UdpClient();
             }
-            if (m_UdpBaseClient.Available < 0)
+            if (m_UdpBaseClient.Available <= 0)
                 return null;
             else
             {
@@ -523,9 +528,10 @@ namespace RalroNix.ModBus
         {
             string[] ip = ipaddress.Split('.');
             if (ip.Length != 4) return false;
+            int num;
             foreach (string value in ip)
             {
-                if (Convert.ToInt32(value) < 0 || Convert.ToInt32(value) > 255) return false;
+                if (!int.TryParse(value, out num) || num < 0 || num > 255) return false;
             }
             return true;
         }
@@ -560,7 +566,7 @@ namespace RalroNix.ModBus
             ManagementObjectCollection moc = mc.GetInstances();
             foreach (ManagementObject mo in moc)
             {
-                if (Convert.ToBoolean(mo["ipEnabled"]) == true)
+                if (Convert.ToBoolean(mo["ipEnabled"]) == true && mo["DefaultIPGateway"] != null)
                 {
                     strGateway = ((System.String[])(mo["DefaultIPGateway"]))[0];
                     break;
@@ -575,10 +581,10 @@ namespace RalroNix.ModBus
         /// <param name="strHexString"></param>
         /// <param name="code"></param>
         /// <param name="packetlength"></param>
-        /// <returns>Args</returns>
+        /// <returns>包头23到包尾2A之间的数据包，code为解析出的功能码</returns>
         /// <remarks>将strHexString中的十六进制数据解析成16进制字符串
         /// </remarks>
-        public string GetUDPData(string strHexString, int packetlength, FuncCode code, string adress)
+        public string GetUDPData(string strHexString, int packetlength, ref FuncCode code, string adress)
         {
             string HeadString = "23";
             string EndString = "2A";
@@ -604,6 +610,7 @@ namespace RalroNix.ModBus
                 FunCode = strHexString.Substring(2, 2);
                 strHighAddr = strHexString.Substring(4, 4);
                 strLowAddr = strHexString.Substring(8, 4);
+                strReturn = strHexString;
 
                 switch (FunCode)
                 {
@@ -630,7 +637,7 @@ namespace RalroNix.ModBus
         public int HexStringToInt(string hexString)
         {
             int ReturnNum = -1;
-            ReturnNum = Convert.ToInt32(hexString);
+            ReturnNum = Convert.ToInt32(hexString, 16);
             return ReturnNum;
         }
 
@@ -695,9 +702,9 @@ namespace RalroNix.ModBus
             byte[] SendString = new byte[8];
             byte[] CRCArray = new byte[2];
             SendString[0] = 0x06;
-            SendString[1] = System.Convert.ToByte(FuncCode.ReadConfInf);
-            SendString[2] = System.Convert.ToByte(HighAddrRegist.Zero);
-            SendString[3] = System.Convert.ToByte(LowAddrRegist.Zero);
+            SendString[1] = System.Convert.ToByte(code);
+            SendString[2] = System.Convert.ToByte(HighBit);
+            SendString[3] = System.Convert.ToByte(LowBit);
             SendString[4] = HighNum;
             SendString[5] = LowNum;
             MyMath.GetCRC(SendString, ref CRCArray);
@@ -994,7 +1001,7 @@ namespace RalroNix.ModBus
             }
             else
             {
-                if (Addr == 0xFF || Addr == 0xFF)
+                if (Addr == 0xFF || Num == 0xFF)
                 {
                     SendString = new byte[16];
                     SendString[0] = 0x01;
@@ -1326,7 +1333,7 @@ namespace RalroNix.ModBus
                     SendString[5] = System.Convert.ToByte(strValue.Substring(strValue.Length - 2, 2), 16);
                 }
 
-                string strValue1 = Addr.ToString("X");
+                string strValue1 = Addr.ToString("X4");
                 int iLens = strValue1.Length;
                 if (iLens % 2 != 0)
                 {
@@ -1559,9 +1566,9 @@ namespace RalroNix.ModBus
         /// <param name="code"></param>
         /// <param name="strAdress"></param>
         /// <returns></returns>
-        public string GetPacketHex(string HexString, FuncCode code, string strAdress)
+        public string GetPacketHex(string HexString, ref FuncCode code, string strAdress)
         {
-            string strReturn = GetUDPData(HexString, 400, code, strAdress);
+            string strReturn = GetUDPData(HexString, 400, ref code, strAdress);
             return strReturn;
         }
     }

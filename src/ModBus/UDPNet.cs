@@ -202,8 +202,8 @@ namespace RalroNix.ModBus
       public void SetSendPoint(string m_sAddress="192.168.1.255",int m_nPort=9988)
         {
            
-            m_SendPoint = new IPEndPoint(IPAddress.Parse(m_IpSendPoint), Convert.ToInt32(m_IpPort));
-            m_RevPoint = new IPEndPoint(IPAddress.Parse(m_IpRevPoint), Convert.ToInt32(m_IpPort));
+            m_SendPoint = new IPEndPoint(IPAddress.Parse(m_sAddress), m_nPort);
+            m_RevPoint = new IPEndPoint(IPAddress.Parse(m_IpRevPoint), m_nPort);
            
         }
 
@@ -216,7 +216,7 @@ namespace RalroNix.ModBus
             }
             else
             {
-                 bagData = MainFrm.m_UdpNetClient.SetConfData(FuncCode.ReadConfInf,HighAddrRegist.Zero,LowAddrRegist.Zero,0,0,0,0);
+                 bagData = Encoding.Default.GetBytes(strSendData);
              
                  try
                  {
@@ -248,10 +248,10 @@ namespace RalroNix.ModBus
             }
             else
             {
-                bagData = MainFrm.m_UdpNetClient.SetConfData(FuncCode.ReadConfInf, HighAddrRegist.Zero, LowAddrRegist.Zero, 0, 0, 0, 0);
+                bagData = buf;
                 try
                 {
-                    m_MySendNet.Send(bagData, m_SendPoint);
+                    m_MySendNet.Send(bagData, point);
                     bagData = null;
                 }
                 catch (System.Exception ex)
@@ -275,7 +275,7 @@ namespace RalroNix.ModBus
                 {
                     EndPoint epLocal = new IPEndPoint(IPAddress.Parse(point), Convert.ToInt32(port));
                     m_SendData = Encoding.Default.GetBytes(strSendData);
-                    m_MySendNet.Send(m_SendData, m_SendPoint);
+                    m_MySendNet.Send(m_SendData, (IPEndPoint)epLocal);
                 }
                 catch (System.Exception ex)
                 {
@@ -375,10 +375,12 @@ namespace RalroNix.ModBus
                 catch (SocketException)
                 {
                     MessageBox.Show("RevThread：Socket接受数据出错!");
+                    m_RcvByteResult = string.Empty;
                 }
                 catch (System.Exception)
                 {
                     MessageBox.Show("RevThread：接受数据出错!");
+                    m_RcvByteResult = string.Empty;
                 }
 
                 if (m_RcvByteResult.Trim().ToString().Length > 2)
@@ -393,7 +395,7 @@ namespace RalroNix.ModBus
                         for (; i < LocalIPsNUm1; ++i)
                         {
                              localip = GetLocalIP(i + 1);
-                            if (MainFrm.m_DictCOMInfo.ContainsKey(point.ToString()) || key.Contains(localip))
+                            if (MainFrm.m_DictCOMInfo.ContainsKey(point.ToString()) || key.StartsWith(localip + ":"))
                             {
                                 break;
                             }
@@ -434,8 +436,7 @@ namespace RalroNix.ModBus
         public void GetAllIPs()
         {
             //獲取本機的ip地址
-            string hostname = Dns.GetHostName().ToString();
-            string IPadd = Dns.GetHostEntry(hostname).AddressList[0].ToString();
+            string IPadd = GetLocalIP(1);   //第一个IPv4地址
             string IPNum = IPadd.Remove(IPadd.LastIndexOf('.'));
             for (int i = 1; i <= 255; ++i)
             {

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading.Tasks;
 using RalroNix.ModBus;
 using Xunit;
 
@@ -61,6 +62,21 @@ namespace RalroNix.Tests
             AssertFrame("01 20 00 00 00 20 12 34", m_Net.SetFlashReadData(0, 0, 0x00, 0x20, 0x1234));
             AssertFrame("01 20 00 00 00 20 00 34", m_Net.SetFlashReadData(0, 0, 0x00, 0x20, 0x34));
             AssertFrame("01 21 00 00 01 05 20 00 AA BB", m_Net.SetFlashWriteData(0x105, 0x2000, "AA BB"));
+            AssertFrame("06 21 00 00 00 05 00 34 AA", m_Net.SetFlashWriteData1(5, 0x34, "AA"));
+            AssertFrame("06 23 01 02 00 05", m_Net.SetConfData(FuncCode.WriteConfInf, HighAddrRegist.One, LowAddrRegist.Two, 0, 5));
+        }
+
+        [Fact]
+        public void ParsedStrings()
+        {
+            Assert.Equal(0x1A, m_Net.HexStringToInt("1A"));
+            Assert.True(m_Net.IsIpaddress("10.0.0.255"));
+            Assert.False(m_Net.IsIpaddress("10..0.1"));
+            Assert.False(m_Net.IsIpaddress("10.a.0.1"));
+            //取出23...2A之间的包，功能码03为读Flash
+            FuncCode code = FuncCode.ReadConfInf;
+            Assert.Equal("230300010002CD2A", m_Net.GetPacketHex("FF230300010002CD2AFF", ref code, ""));
+            Assert.Equal(FuncCode.ReadFlashAll, code);
         }
 
         [Fact]
@@ -78,6 +94,51 @@ namespace RalroNix.Tests
 
                 IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
                 Assert.Equal(frame, receiver.Receive(ref from));
+
+                //发送地址取参数，发送给定的字符串
+                client.SetSendPoint("127.0.0.2", Convert.ToInt32(port));
+                Assert.Equal(receiver.Client.LocalEndPoint, client.m_SendPoint);
+                Assert.True(client.Send("AB", 0));
+                Assert.Equal(new byte[] { 0x41, 0x42 }, receiver.Receive(ref from));
+
+                //给定地址时发往该地址，而不是发送地址
+                client.SetSendPoint("127.0.0.1", 9);
+                Assert.True(client.Send(frame, (IPEndPoint)receiver.Client.LocalEndPoint, 1));
+                Assert.Equal(frame, receiver.Receive(ref from));
+                Assert.True(client.Send("CD", "127.0.0.2", port));
+                Assert.Equal(new byte[] { 0x43, 0x44 }, receiver.Receive(ref from));
+            }
+        }
+
+        [Fact]
+        public void BaseClientGetsTheAnswerAndConnectsToTheGivenPort()
+        {
+            UdpClient saved = MyNetBase.m_UdpBaseClient;
+            using (UdpClient device = new UdpClient(new IPEndPoint(IPAddress.Parse("127.0.0.2"), 0)))
+            using (UdpClient client = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                MyNetBase.m_UdpBaseClient = client;
+                IPEndPoint to = (IPEndPoint)device.Client.LocalEndPoint;
+                device.Client.ReceiveTimeout = 3000;
+                try
+                {
+                    //发送请求，等到设备应答
+                    Task answer = Task.Run(() =>
+                    {
+                        IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                        device.Receive(ref from);
+                        device.Send(new byte[] { 0x01, 0x22 }, 2, from);
+                    });
+                    Assert.Equal("01-22", m_Net.GetAllData(m_Net.SetUdpReadData(true, 0, 0), to));
+                    answer.Wait();
+
+                    Assert.True(m_Net.Connect("127.0.0.2", to.Port.ToString()));
+                    Assert.Equal(to, client.Client.RemoteEndPoint);
+                }
+                finally
+                {
+                    MyNetBase.m_UdpBaseClient = saved;
+                }
             }
         }
     }
