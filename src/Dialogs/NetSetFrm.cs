@@ -358,9 +358,9 @@ namespace RalroNix.Dialogs
                 tbD.Text = strArrIP[0] + "." + strArrIP[1] + "." + strArrIP[2] + ".1";
 
                 if (MainFrm.m_ComData.m_Config.local.mask[0] == 0
-                    && MainFrm.m_ComData.m_Config.local.mask[0] == 0
-                    && MainFrm.m_ComData.m_Config.local.mask[0] == 0
-                    && MainFrm.m_ComData.m_Config.local.mask[0] == 0)
+                    && MainFrm.m_ComData.m_Config.local.mask[1] == 0
+                    && MainFrm.m_ComData.m_Config.local.mask[2] == 0
+                    && MainFrm.m_ComData.m_Config.local.mask[3] == 0)
                 {
                     tbMask.Text = "255.255.255.0";
                 }
@@ -374,9 +374,9 @@ namespace RalroNix.Dialogs
                               );
                 }
                 if (MainFrm.m_ComData.m_Config.local.pdns[0] == 0
-                    && MainFrm.m_ComData.m_Config.local.pdns[0] == 0
-                    && MainFrm.m_ComData.m_Config.local.pdns[0] == 0
-                    && MainFrm.m_ComData.m_Config.local.pdns[0] == 0)
+                    && MainFrm.m_ComData.m_Config.local.pdns[1] == 0
+                    && MainFrm.m_ComData.m_Config.local.pdns[2] == 0
+                    && MainFrm.m_ComData.m_Config.local.pdns[3] == 0)
                 {
                     tbDNS.Text = "8.8.8.8";
                 }

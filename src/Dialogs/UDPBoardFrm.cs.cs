@@ -113,7 +113,7 @@ namespace RalroNix.Dialogs
                 IAsyncResult result = this.UDPDataView.BeginInvoke(del);
                 try
                 {
-                    del.EndInvoke(result);
+                    this.UDPDataView.EndInvoke(result);
                 }
                 catch
                 {
@@ -167,6 +167,7 @@ namespace RalroNix.Dialogs
                     if (iMachineType == 0 || iMachineType > MainFrm.m_DeviceType.Count - 1) //超出当前列表数值 未加载设备
                         iMachineType = MainFrm.m_DeviceType.Count;
 
+                    UDPDataView.Rows[i].Tag = i;    //字典中的位置，排序后仍能找到设备
                     UDPDataView.Rows[i].Cells[0].Value = strIp[0];
                     UDPDataView.Rows[i].Cells[1].Value = MainFrm.m_DeviceType[iMachineType - 1];
                     GetDeviceType(MainFrm.m_DeviceType[iMachineType - 1]);
@@ -194,9 +195,9 @@ namespace RalroNix.Dialogs
         private void UDPDataView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // 查询行
-            if (UDPDataView.Rows.Count <= 0) return;
+            if (UDPDataView.Rows.Count <= 0 || e.RowIndex < 0) return;
 
-            int indexc = UDPDataView.CurrentRow.Index; //取选中行值 获得字典的地址
+            int indexc = (int)UDPDataView.Rows[e.RowIndex].Tag; //取双击行记下的字典地址
 
             string str2 = MainFrm.m_DictCOMInfo.ElementAt(indexc).Value.ToString().Replace(" ", "");
             string strNum = str2.Substring(12, 4);
@@ -205,7 +206,10 @@ namespace RalroNix.Dialogs
             string[] sip = str1.Split(':');
             MainFrm.m_UdpNetClient.m_IpRevPoint = sip[0];
             //获取设备信息
-            MainFrm.CurrDeviceNum = Convert.ToInt32(strNum, 16) - 1;
+            int iMachineType = Convert.ToInt32(strNum, 16);
+            if (iMachineType == 0 || iMachineType > MainFrm.m_DeviceType.Count - 1) //超出当前列表数值 未加载设备
+                iMachineType = MainFrm.m_DeviceType.Count;
+            MainFrm.CurrDeviceNum = iMachineType - 1;
             GetDeviceType(MainFrm.m_DeviceType[MainFrm.CurrDeviceNum]); // 当前设备
             MainFrm.CurrDeviceVer = Convert.ToInt32(strVer, 16);
             String[] strcominfo = MainFrm.m_DictSendInfo.ElementAt(indexc).Value.Split(':');

@@ -1,3 +1,5 @@
+using System.ComponentModel;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using RalroNix.Dialogs;
@@ -69,9 +71,51 @@ namespace RalroNix.Tests
                     Assert.True(udpfrm.Visible);
                 });
 
-                //类型码超出列表：显示最后一项
+                //类型码超出列表：显示最后一项，双击也按最后一项登录
                 UI.WithDevice(200, 350, "RAS-0003", () =>
-                    Assert.Equal(MainFrm.m_DeviceType[MainFrm.m_DeviceType.Count - 1], Row(Search(frm), 0)[1]));
+                {
+                    DataGridView table = Search(frm);
+                    Assert.Equal(MainFrm.m_DeviceType[MainFrm.m_DeviceType.Count - 1], Row(table, 0)[1]);
+                    UI.Run(() => DoubleClick(table), land => land.Close());
+                    Assert.Equal(MainFrm.m_DeviceType.Count - 1, MainFrm.CurrDeviceNum);
+                });
+            }
+        }
+
+        [Fact]
+        public void SortedTableOpensTheDoubleClickedDevice()
+        {
+            using (MainFrm frm = ShowMainFrm())
+            {
+                UI.WithDevice(47, 350, "RAS-0005", () => UI.WithDevice(1, 350, "RAS-0006", () =>
+                {
+                    DataGridView table = Search(frm);
+                    //本机没有广播：查找期间另向第二台设备发一次搜索帧
+                    Timer second = new Timer { Interval = 1 };
+                    second.Tick += (s, e) =>
+                    {
+                        second.Stop();
+                        MainFrm.m_UdpNetClient.Send_mul(MainFrm.m_UdpNetClient.SetUdpReadData(true, 0, 0), new IPEndPoint(IPAddress.Parse("127.0.0.3"), 9988));
+                    };
+                    second.Start();
+                    UI.Find<Button>(MainFrm.m_udpfrm, "btnAutoSearchFS").PerformClick();
+                    UI.WaitFor(() => table.Rows.Count == 2 && table.Rows[1].Cells[3].Value != null);
+                    Assert.Equal("M510T", Row(table, 0)[1]);
+
+                    //按型号排序后双击第一行：M100T
+                    table.Sort(table.Columns[1], ListSortDirection.Ascending);
+                    Assert.Equal("RAS-0006", Row(table, 0)[3]);
+                    UI.Run(() => DoubleClick(table), land => land.Close());
+                    Assert.Equal("127.0.0.3:9988", MainFrm.m_udpfrm.m_CurPoint);
+                    Assert.Equal(0, MainFrm.CurrDeviceNum);
+
+                    //双击列标题不打开登录窗口
+                    bool opened = false;
+                    //（mono的表格不为列标题发出双击事件，这里像.NET那样以行号-1调用处理函数）
+                    UI.Run(() => typeof(UDPBoardFrm).GetMethod("UDPDataView_CellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(MainFrm.m_udpfrm, new object[] { table, new DataGridViewCellEventArgs(1, -1) }), land => { opened = true; land.Close(); });
+                    Assert.False(opened);
+                }, "127.0.0.3"));
             }
         }
 

@@ -105,12 +105,12 @@ namespace RalroNix.Tests
         }
 
         /// <summary>
-        /// 启动设备替身（stubs/DeviceStandIn），等它开始监听后执行action，最后停止它
+        /// 启动设备替身（stubs/DeviceStandIn，监听address），等它开始监听后执行action，最后停止它
         /// </summary>
-        public static void WithDevice(int type, int version, string text, Action action)
+        public static void WithDevice(int type, int version, string text, Action action, string address = "127.0.0.2")
         {
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DeviceStandIn.exe");
-            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\" " + type + " " + version + " " + text);
+            ProcessStartInfo info = new ProcessStartInfo("mono", "\"" + exe + "\" " + type + " " + version + " " + text + " " + address);
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
             using (Process device = Process.Start(info))
