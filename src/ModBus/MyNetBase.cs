@@ -385,7 +385,6 @@ namespace RalroNix.ModBus
                 return string.Empty;
 
             bool result = false;
-            string strReturn = string.Empty;
             string strByteReturn = string.Empty;
 
             result = true;  //等待应答，收到后或超过NETTIMEOUT结束
