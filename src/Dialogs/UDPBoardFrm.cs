@@ -136,11 +136,11 @@ namespace RalroNix.Dialogs
 
             if (MainFrm.m_DictCOMInfo.Count == 1)
             {
-                this.m_CurPoint = MainFrm.m_DictCOMInfo.ElementAt(0).Key.ToString();
+                this.m_CurPoint = MainFrm.m_DictCOMInfo.ElementAt(0).Key;
             }
             else
             {
-                this.m_CurPoint = MainFrm.m_DictCOMInfo.ElementAt(0).Key.ToString();
+                this.m_CurPoint = MainFrm.m_DictCOMInfo.ElementAt(0).Key;
             }
             string[] str1 = m_CurPoint.Split(':');
 
@@ -156,11 +156,11 @@ namespace RalroNix.Dialogs
                 for (int i = 0; i < MainFrm.m_DictCOMInfo.Count; i++)
                 {
                     int index = UDPDataView.Rows.Add();
-                    string[] strIp = MainFrm.m_DictCOMInfo.ElementAt(i).Key.ToString().Split(':'); //ip
-                    string str2 = MainFrm.m_DictCOMInfo.ElementAt(i).Value.ToString().Replace(" ", ""); //devicenum+ver+ID+name 
-                    string strdevicenum = str2.Substring(12, 4);  //设备类型
-                    string strdevicever = str2.Substring(16, 4);  //设备版本号
-                    string strdeviceName = str2.Substring(20, (str2.Length - 24));  //设备名称
+                    string[] strIp = MainFrm.m_DictCOMInfo.ElementAt(i).Key.Split(':'); //ip
+                    string strReply = MainFrm.m_DictCOMInfo.ElementAt(i).Value.Replace(" ", ""); //devicenum+ver+ID+name 
+                    string strdevicenum = strReply.Substring(12, 4);  //设备类型
+                    string strdevicever = strReply.Substring(16, 4);  //设备版本号
+                    string strdeviceName = strReply.Substring(20, (strReply.Length - 24));  //设备名称
                     int iMachineType = Convert.ToInt32(strdevicenum, 16);
 
 
@@ -172,12 +172,11 @@ namespace RalroNix.Dialogs
                     UDPDataView.Rows[i].Cells[1].Value = MainFrm.m_DeviceType[iMachineType - 1];
                     GetDeviceType(MainFrm.m_DeviceType[iMachineType - 1]);
 
-                    String stringHexstr = Convert.ToUInt32(strdevicever, 16).ToString();
-                    uint definetemp11 = Convert.ToUInt32(stringHexstr);
-                    uint definetemp2 = (definetemp11 / 10000) + 1;
-                    uint definetemp3 = (definetemp11 / 100) % 100;
-                    uint definetemp4 = definetemp11 % 100;
-                    string ssver = definetemp2.ToString() + "." + definetemp3.ToString() + "." + definetemp4.ToString();
+                    uint iVersion = Convert.ToUInt32(strdevicever, 16);
+                    uint iVerMajor = (iVersion / 10000) + 1;
+                    uint iVerMinor = (iVersion / 100) % 100;
+                    uint iVerPatch = iVersion % 100;
+                    string ssver = iVerMajor.ToString() + "." + iVerMinor.ToString() + "." + iVerPatch.ToString();
                     UDPDataView.Rows[i].Cells[2].Value = ssver;
                     UDPDataView.Rows[i].Cells[3].Value = MainFrm.m_Tool.HexstrToAscii(strdeviceName, Encoding.UTF8);
                     MainFrm.SleepOnTime(10, 30, true);
@@ -197,13 +196,13 @@ namespace RalroNix.Dialogs
             // 查询行
             if (UDPDataView.Rows.Count <= 0 || e.RowIndex < 0) return;
 
-            int indexc = (int)UDPDataView.Rows[e.RowIndex].Tag; //取双击行记下的字典地址
+            int index = (int)UDPDataView.Rows[e.RowIndex].Tag; //取双击行记下的字典地址
 
-            string str2 = MainFrm.m_DictCOMInfo.ElementAt(indexc).Value.ToString().Replace(" ", "");
-            string strNum = str2.Substring(12, 4);
-            string strVer = str2.Substring(16, 4);
-            string str1 = MainFrm.m_DictCOMInfo.ElementAt(indexc).Key.ToString();//ip 
-            string[] sip = str1.Split(':');
+            string strReply = MainFrm.m_DictCOMInfo.ElementAt(index).Value.Replace(" ", "");
+            string strNum = strReply.Substring(12, 4);
+            string strVer = strReply.Substring(16, 4);
+            string strPoint = MainFrm.m_DictCOMInfo.ElementAt(index).Key;//ip 
+            string[] sip = strPoint.Split(':');
             MainFrm.m_UdpNetClient.m_IpRevPoint = sip[0];
             //获取设备信息
             int iMachineType = Convert.ToInt32(strNum, 16);
@@ -212,14 +211,14 @@ namespace RalroNix.Dialogs
             MainFrm.CurrDeviceNum = iMachineType - 1;
             GetDeviceType(MainFrm.m_DeviceType[MainFrm.CurrDeviceNum]); // 当前设备
             MainFrm.CurrDeviceVer = Convert.ToInt32(strVer, 16);
-            String[] strcominfo = MainFrm.m_DictSendInfo.ElementAt(indexc).Value.Split(':');
-            int iDeviceTypestr = Convert.ToInt32(strcominfo[2]);
-            IPAddress serviceipstrc = IPAddress.Parse(strcominfo[0]);
-            int iServeportrc = Convert.ToInt32(strcominfo[1]);
-            IPEndPoint ipendp = new IPEndPoint(serviceipstrc, iServeportrc);// 目的地址
+            String[] strSendInfo = MainFrm.m_DictSendInfo.ElementAt(index).Value.Split(':');
+            int iClientNo = Convert.ToInt32(strSendInfo[2]);
+            IPAddress sendIp = IPAddress.Parse(strSendInfo[0]);
+            int iSendPort = Convert.ToInt32(strSendInfo[1]);
+            IPEndPoint ipendp = new IPEndPoint(sendIp, iSendPort);// 目的地址
             MainFrm.m_UdpNetClient.m_SendPoint = ipendp;
-            MainFrm.m_UdpNetClient.SetUdpBaseClient(iDeviceTypestr);
-            m_CurPoint = str1;
+            MainFrm.m_UdpNetClient.SetUdpBaseClient(iClientNo);
+            m_CurPoint = strPoint;
 
             MainFrm.m_Land.StartPosition = FormStartPosition.CenterScreen;
             MainFrm.m_Land.ShowDialog();
