@@ -44,7 +44,7 @@ namespace RalroNix.ModBus
         /// <summary>
         /// 接收IP地址
         /// </summary>
-        private static string IpEndPoint = Convert.ToString(IPAddress.Any);
+        private static string IpRevPoint = Convert.ToString(IPAddress.Any);
 
         /// <summary>
         /// 当前IP地址
@@ -54,7 +54,7 @@ namespace RalroNix.ModBus
         /// <summary>
         /// 发送IP地址
         /// </summary>
-        private static string IpStartPoint = Convert.ToString(IPAddress.Broadcast);
+        private static string IpSendPoint = Convert.ToString(IPAddress.Broadcast);
 
         /// <summary>
         /// 包长度
@@ -95,7 +95,7 @@ namespace RalroNix.ModBus
         private string DefaultGateway = "";//局域网默认网关
         private string IpPort = "9988"; //服务器端口
 
-        public int bcllen;
+        public int m_BroadcastClientNum;
 
         #endregion 变量定义
 
@@ -117,10 +117,10 @@ namespace RalroNix.ModBus
             {
                 if (m_UdpBaseClient == null)
                 {
-                    bcllen = GetLocalIPNum();
-                    if (bcllen > 10) bcllen = 10;
+                    m_BroadcastClientNum = GetLocalIPNum();
+                    if (m_BroadcastClientNum > 10) m_BroadcastClientNum = 10;
                     string strIp;
-                    for (int i = 0; i < bcllen; i++)
+                    for (int i = 0; i < m_BroadcastClientNum; i++)
                     {
                         strIp = GetLocalIP(1 + i);
                         IPEndPoint epFrom = new IPEndPoint(IPAddress.Parse(strIp), 0);
@@ -229,8 +229,8 @@ namespace RalroNix.ModBus
         /// </summary>
         public string m_IpRevPoint
         {
-            get { return IpEndPoint; }
-            set { IpEndPoint = value; }
+            get { return IpRevPoint; }
+            set { IpRevPoint = value; }
         }
 
         /// <summary>
@@ -247,8 +247,8 @@ namespace RalroNix.ModBus
         /// </summary>
         public string m_IpSendPoint
         {
-            get { return IpStartPoint; }
-            set { IpStartPoint = value; }
+            get { return IpSendPoint; }
+            set { IpSendPoint = value; }
         }
 
         /// <summary>
@@ -440,7 +440,6 @@ namespace RalroNix.ModBus
         /// <returns></returns>
         public byte[] ReceiveFromALL(int no, ref IPEndPoint point)
         {
-            int num = GetLocalIPNum();
             if (m_UdpBroadcastClient[no] == null)
             {
                 return null;
@@ -449,8 +448,7 @@ namespace RalroNix.ModBus
                 return null;
             else
             {
-                byte[] s = m_UdpBroadcastClient[no].Receive(ref point);
-                return s;
+                return m_UdpBroadcastClient[no].Receive(ref point);
             }
         }
 
@@ -471,8 +469,7 @@ namespace RalroNix.ModBus
                 return null;
             else
             {
-                byte[] s = m_UdpBaseClient.Receive(ref point);
-                return s;
+                return m_UdpBaseClient.Receive(ref point);
             }
         }
 
@@ -635,9 +632,7 @@ namespace RalroNix.ModBus
         /// <returns></returns>
         public int HexStringToInt(string hexString)
         {
-            int ReturnNum = -1;
-            ReturnNum = Convert.ToInt32(hexString, 16);
-            return ReturnNum;
+            return Convert.ToInt32(hexString, 16);
         }
 
         /// <summary>
@@ -647,9 +642,7 @@ namespace RalroNix.ModBus
         /// <returns></returns>
         public int HexStringToInt1(string hexString)
         {
-            int ReturnNum = -1;
-            ReturnNum = int.Parse(hexString, System.Globalization.NumberStyles.AllowHexSpecifier);
-            return ReturnNum;
+            return int.Parse(hexString, System.Globalization.NumberStyles.AllowHexSpecifier);
         }
 
         /// <summary>
@@ -661,19 +654,17 @@ namespace RalroNix.ModBus
         public byte[] SetUDPData(CommStruct comm, int nTimes = 0)
         {
             byte[] SendString = new byte[7];
-            SendString[0] = System.Convert.ToByte(0x23);
+            SendString[0] = 0x23;
             switch (comm.func)
             {
                 case FuncCode.ReadFlashAll:
-                    SendString[1] = System.Convert.ToByte(0x03);
+                    SendString[1] = 0x03;
                     break;
 
                 case FuncCode.WriteFlashAll:
-                    SendString[1] = System.Convert.ToByte(0x10);
+                    SendString[1] = 0x10;
                     break;
             }
-            string strCal = string.Empty;
-
             return SendString;
         }
 
@@ -1567,8 +1558,7 @@ namespace RalroNix.ModBus
         /// <returns></returns>
         public string GetPacketHex(string HexString, ref FuncCode code, string strAdress)
         {
-            string strReturn = GetUDPData(HexString, 400, ref code, strAdress);
-            return strReturn;
+            return GetUDPData(HexString, 400, ref code, strAdress);
         }
     }
 }
