@@ -187,7 +187,7 @@ namespace RalroNix.ModBus
         {
             try
             {
-                m_MySendNet = new MyNetBase(RalroNix.ModBus.NetStyleWork.UDP);
+                m_MySendNet = new MyNetBase(NetStyleWork.UDP);
                 m_MyRevNet = m_MySendNet;
                 m_IsSocketRev = true;
                
@@ -221,7 +221,6 @@ namespace RalroNix.ModBus
                  try
                  {
                  m_MySendNet.Send(bagData, m_SendPoint);
-                     bagData = null;
 
                  }
                  catch (SocketException ex)
@@ -240,19 +239,15 @@ namespace RalroNix.ModBus
 
         public bool Send(byte[] buf, IPEndPoint point,int times)
         {
-            byte[] bagData;
-            int iLen = buf.Length;
-            if (iLen <= 0)
+            if (buf.Length <= 0)
             {
                 return false;
             }
             else
             {
-                bagData = buf;
                 try
                 {
-                    m_MySendNet.Send(bagData, point);
-                    bagData = null;
+                    m_MySendNet.Send(buf, point);
                 }
                 catch (System.Exception ex)
                 {
@@ -273,9 +268,9 @@ namespace RalroNix.ModBus
             {
                 try
                 {
-                    EndPoint epLocal = new IPEndPoint(IPAddress.Parse(point), Convert.ToInt32(port));
+                    IPEndPoint epRemote = new IPEndPoint(IPAddress.Parse(point), Convert.ToInt32(port));
                     m_SendData = Encoding.Default.GetBytes(strSendData);
-                    m_MySendNet.Send(m_SendData, (IPEndPoint)epLocal);
+                    m_MySendNet.Send(m_SendData, epRemote);
                 }
                 catch (System.Exception ex)
                 {
@@ -296,8 +291,8 @@ namespace RalroNix.ModBus
             {
                 try
                 {
-                    IPEndPoint epRremote = new IPEndPoint(IPAddress.Parse(point), Convert.ToInt32(port));
-                    m_MySendNet.Send(buf, epRremote);
+                    IPEndPoint epRemote = new IPEndPoint(IPAddress.Parse(point), Convert.ToInt32(port));
+                    m_MySendNet.Send(buf, epRemote);
                 }
                 catch (System.Exception)
                 {
@@ -335,7 +330,7 @@ namespace RalroNix.ModBus
             int available = 0;
             int visitNum = 0;
 
-            int LocalIPsNUm = GetLocalIPNum();
+            int LocalIPsNum = GetLocalIPNum();
 
             m_ReceiveData = new byte[1024];
        
@@ -348,7 +343,7 @@ namespace RalroNix.ModBus
                     MainFrm.SleepOnTime(1, 10,true);
                     if ( MyNetBase.m_UdpBroadcastClient==null|| visitNum < 0|| visitNum >= MyNetBase.m_UdpBroadcastClient.Length ||MyNetBase.m_UdpBroadcastClient[visitNum] == null){
 
-                        if (MainFrm.m_LangeageSelect == RalroNix.Language.Chinese)
+                        if (MainFrm.m_LangeageSelect == Language.Chinese)
                              MessageBox.Show("设备与电脑直连时请先连接好设备再打开配置软件,即将退出程序，再次打开即可!");
                         else
                              MessageBox.Show("Please make sure the device connected first, then open RalroNix configuration software!");
@@ -362,7 +357,7 @@ namespace RalroNix.ModBus
                     if (available <= 0)
                     {
                         visitNum++;
-                        visitNum %= LocalIPsNUm;
+                        visitNum %= LocalIPsNum;
                         continue;
                     }
 
@@ -383,16 +378,16 @@ namespace RalroNix.ModBus
                     m_RcvByteResult = string.Empty;
                 }
 
-                if (m_RcvByteResult.Trim().ToString().Length > 2)
+                if (m_RcvByteResult.Trim().Length > 2)
                 {
                     try
                     {
                         //保存地址
                        string localip="";
                        string key = point.ToString();
-                        int LocalIPsNUm1 = GetLocalIPNum();
+                        int LocalIPsNum1 = GetLocalIPNum();
                         int i = 0;
-                        for (; i < LocalIPsNUm1; ++i)
+                        for (; i < LocalIPsNum1; ++i)
                         {
                              localip = GetLocalIP(i + 1);
                             if (MainFrm.m_DictCOMInfo.ContainsKey(point.ToString()) || key.StartsWith(localip + ":"))
@@ -400,7 +395,7 @@ namespace RalroNix.ModBus
                                 break;
                             }
                         }
-                        if (i >= LocalIPsNUm1)
+                        if (i >= LocalIPsNum1)
                         {                    
                             MainFrm.m_DictSendInfo.Add(MainFrm.m_DictCOMInfo.Count.ToString(), UDPNet.m_UdpBroadcastClient[visitNum].Client.LocalEndPoint.ToString() + ":" + visitNum.ToString());
                             MainFrm.m_DictCOMInfo.Add(point.ToString(), m_RcvByteResult);
@@ -409,7 +404,7 @@ namespace RalroNix.ModBus
                     }
                     catch (System.Exception ex)
                     {
-                        MessageBox.Show(ex.Message.ToString());
+                        MessageBox.Show(ex.Message);
                     }
                     finally {
 
@@ -417,7 +412,7 @@ namespace RalroNix.ModBus
                     }
                 }
                    visitNum++;
-                   visitNum %= LocalIPsNUm;
+                   visitNum %= LocalIPsNum;
                    
             }
         }
