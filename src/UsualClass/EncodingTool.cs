@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -117,9 +116,9 @@ namespace RalroNix.UsualClass
                 mHex = headStr + footStr;
             }
 
-            System.Text.ASCIIEncoding aSCIIEncoding = new System.Text.ASCIIEncoding();// ASCIIEncoding类：
+            System.Text.ASCIIEncoding ascii = new System.Text.ASCIIEncoding();
             byte[] bt = HexstrToToByte(mHex);
-            string mStr = aSCIIEncoding.GetString(bt);
+            string mStr = ascii.GetString(bt);
 
             return mStr;
         }
@@ -175,7 +174,7 @@ namespace RalroNix.UsualClass
             for (int i = 0; i < buffer.Length; i++)
                 buffer[i] = byte.Parse(Collection[i].Value, System.Globalization.NumberStyles.AllowHexSpecifier);
 
-            float f = BitConverter.ToSingle(buffer.ToArray(), 0);
+            float f = BitConverter.ToSingle(buffer, 0);
             return f;
         }
 
@@ -301,15 +300,12 @@ namespace RalroNix.UsualClass
 
         public string GetByteString(byte[] m_receiveData)
         {
-            string myByteString;
-            myByteString = BitConverter.ToString(m_receiveData);
-
-            return myByteString;
+            return BitConverter.ToString(m_receiveData);
         }
 
-        public string byteTostring(byte byteArray)
+        public string byteTostring(byte byteValue)
         {
-            string value = Convert.ToInt32(byteArray).ToString();
+            string value = Convert.ToInt32(byteValue).ToString();
             return value;
         }
 
@@ -373,8 +369,7 @@ namespace RalroNix.UsualClass
         public byte[] strToToHexByte1(string hexString)
         {
             hexString = hexString.Replace(" ", "");
-            byte[] returnBytes = new byte[hexString.Length];
-            returnBytes = Encoding.Default.GetBytes(hexString);
+            byte[] returnBytes = Encoding.Default.GetBytes(hexString);
             return returnBytes;
         }
 
@@ -435,12 +430,11 @@ namespace RalroNix.UsualClass
         public byte[] GetFixLengthByte(byte[] s, int length)
         {
             byte[] datas = new byte[length];
-            byte[] ss = s;
             for (int i = 0; i < length; i++)
             {
-                if (i < ss.Length)
+                if (i < s.Length)
                 {
-                    datas[i] = ss[i];
+                    datas[i] = s[i];
                 }
                 else
                 {
@@ -544,12 +538,11 @@ namespace RalroNix.UsualClass
                 data[i] = (byte)(p & 0xff);
             }
 
-            byte[] ss = data;
             for (int i = 0; i < length; i++)
             {
-                if (i < ss.Length)
+                if (i < data.Length)
                 {
-                    returnBytes[i] = ss[i];
+                    returnBytes[i] = data[i];
                 }
                 else
                 {
@@ -670,23 +663,21 @@ namespace RalroNix.UsualClass
         {
             string[] ipStrArr = ipStr.Split('.');
 
-            uint ipCode = (uint)(0xFFFFFF00 | byte.Parse(ipStrArr[3]));
-            ipCode = (uint)(ipCode & 0xFFFF00FF | (uint.Parse(ipStrArr[2]) << 8));
-            ipCode = (uint)(ipCode & 0xFF00FFFF | (uint.Parse(ipStrArr[1]) << 16));
-            ipCode = (uint)(ipCode & 0x00FFFFFF | (uint.Parse(ipStrArr[0]) << 24));
+            uint ipCode = 0xFFFFFF00 | byte.Parse(ipStrArr[3]);
+            ipCode = ipCode & 0xFFFF00FF | (uint.Parse(ipStrArr[2]) << 8);
+            ipCode = ipCode & 0xFF00FFFF | (uint.Parse(ipStrArr[1]) << 16);
+            ipCode = ipCode & 0x00FFFFFF | (uint.Parse(ipStrArr[0]) << 24);
 
             return ipCode;
         }
         public uint IPToByte(string str1, string str2, string str3, string str4)
         {
-            uint result;
-            uint ipCode = (uint)(0xFFFFFF00 | byte.Parse(str4));
-            ipCode = (uint)(ipCode & 0xFFFF00FF | (uint.Parse(str3) << 8));
-            ipCode = (uint)(ipCode & 0xFF00FFFF | (uint.Parse(str2) << 16));
-            ipCode = (uint)(ipCode & 0x00FFFFFF | (uint.Parse(str1) << 24));
-          
-            result =  ipCode;
-            return result;
+            uint ipCode = 0xFFFFFF00 | byte.Parse(str4);
+            ipCode = ipCode & 0xFFFF00FF | (uint.Parse(str3) << 8);
+            ipCode = ipCode & 0xFF00FFFF | (uint.Parse(str2) << 16);
+            ipCode = ipCode & 0x00FFFFFF | (uint.Parse(str1) << 24);
+
+            return ipCode;
         }
 
         public string[] ByteToIP(uint by)
