@@ -161,10 +161,10 @@ namespace RalroNix.UsualClass
 
                 secName = "M_Net";
                 // 云平台1
-                keyName = "upip[" + 0.ToString() + "]";                                                                                                                       // up ip port 是云平台的
+                keyName = "upip[0]";                                                                                                                       // up ip port 是云平台的
                 byte[] upipdata1 = MainFrm.m_Tool.GetFixLengthByte16(INIHelper.Read(secName, keyName, strFilePath), 40);
                 // 云平台2
-                keyName = "upip[" + 1.ToString() + "]";
+                keyName = "upip[1]";
                 byte[] upipdata2 = MainFrm.m_Tool.GetFixLengthByte16(INIHelper.Read(secName, keyName, strFilePath), 40);
                 byte[] upipdatabind;
                 for (int i = 0; i < 40; i++)
@@ -312,7 +312,7 @@ namespace RalroNix.UsualClass
         public bool Save(string strFilePath)
         {
             strFilePath = m_sChangeFileName;
-            string keyValue = string.Empty;
+            string keyName = string.Empty;
             string secName = string.Empty;
             try
             {
@@ -328,16 +328,16 @@ namespace RalroNix.UsualClass
                 secName = "M_Config_M_Local";
                 for (int i = 0; i < 4; i++)
                 {
-                    keyValue = "ip[" + i.ToString() + "]";
-                    INIHelper.Write(secName, keyValue, MainFrm.m_ComData.m_Config.local.ip[i].ToString(), strFilePath);
-                    keyValue = "gw[" + i.ToString() + "]";
-                    INIHelper.Write(secName, keyValue, MainFrm.m_ComData.m_Config.local.gw[i].ToString(), strFilePath);
-                    keyValue = "mask[" + i.ToString() + "]";
-                    INIHelper.Write(secName, keyValue, MainFrm.m_ComData.m_Config.local.mask[i].ToString(), strFilePath);
-                    keyValue = "pdns[" + i.ToString() + "]";
-                    INIHelper.Write(secName, keyValue, MainFrm.m_ComData.m_Config.local.pdns[i].ToString(), strFilePath);
-                    keyValue = "sdns[" + i.ToString() + "]";
-                    INIHelper.Write(secName, keyValue, MainFrm.m_ComData.m_Config.local.sdns[i].ToString(), strFilePath);
+                    keyName = "ip[" + i.ToString() + "]";
+                    INIHelper.Write(secName, keyName, MainFrm.m_ComData.m_Config.local.ip[i].ToString(), strFilePath);
+                    keyName = "gw[" + i.ToString() + "]";
+                    INIHelper.Write(secName, keyName, MainFrm.m_ComData.m_Config.local.gw[i].ToString(), strFilePath);
+                    keyName = "mask[" + i.ToString() + "]";
+                    INIHelper.Write(secName, keyName, MainFrm.m_ComData.m_Config.local.mask[i].ToString(), strFilePath);
+                    keyName = "pdns[" + i.ToString() + "]";
+                    INIHelper.Write(secName, keyName, MainFrm.m_ComData.m_Config.local.pdns[i].ToString(), strFilePath);
+                    keyName = "sdns[" + i.ToString() + "]";
+                    INIHelper.Write(secName, keyName, MainFrm.m_ComData.m_Config.local.sdns[i].ToString(), strFilePath);
                 }
 
 
@@ -356,25 +356,25 @@ namespace RalroNix.UsualClass
                 for (int i = 0; i < 8; i++)
                 {
                     {
-                        keyValue = "ainmode" + "[" + i.ToString() + "]";
+                        keyName = "ainmode" + "[" + i.ToString() + "]";
                         secName = "M_Config";
-                        INIHelper.Write("M_Config", keyValue, MainFrm.m_ComData.m_Config.ainmode[i].ToString(), strFilePath);
+                        INIHelper.Write("M_Config", keyName, MainFrm.m_ComData.m_Config.ainmode[i].ToString(), strFilePath);
 
-                        keyValue = "ainmax" + "[" + i.ToString() + "]";
-                        INIHelper.Write("M_Config", keyValue, MainFrm.m_ComData.m_Config.ainmax[i].ToString(), strFilePath);
+                        keyName = "ainmax" + "[" + i.ToString() + "]";
+                        INIHelper.Write("M_Config", keyName, MainFrm.m_ComData.m_Config.ainmax[i].ToString(), strFilePath);
 
-                        keyValue = "ainmin" + "[" + i.ToString() + "]";
-                        INIHelper.Write("M_Config", keyValue, MainFrm.m_ComData.m_Config.ainmin[i].ToString(), strFilePath);
+                        keyName = "ainmin" + "[" + i.ToString() + "]";
+                        INIHelper.Write("M_Config", keyName, MainFrm.m_ComData.m_Config.ainmin[i].ToString(), strFilePath);
 
                     }
                 }
 
                 for (int i = 0; i < 16; i++)
                 {
-                    keyValue = "DinMode" + "[" + i.ToString() + "]";
-                    INIHelper.Write("M_Config", keyValue, MainFrm.m_ComData.m_Config.DinMode[i].ToString(), strFilePath);
-                    keyValue = "DinDebounce" + "[" + i.ToString() + "]";
-                    INIHelper.Write("M_Config", keyValue, MainFrm.m_ComData.m_Config.DinDebounce[i].ToString(), strFilePath);
+                    keyName = "DinMode" + "[" + i.ToString() + "]";
+                    INIHelper.Write("M_Config", keyName, MainFrm.m_ComData.m_Config.DinMode[i].ToString(), strFilePath);
+                    keyName = "DinDebounce" + "[" + i.ToString() + "]";
+                    INIHelper.Write("M_Config", keyName, MainFrm.m_ComData.m_Config.DinDebounce[i].ToString(), strFilePath);
 
                 }
                 INIHelper.Write("M_Config", "TimeDir", MainFrm.m_ComData.m_Config.TimeDir.ToString(), strFilePath);
@@ -393,48 +393,48 @@ namespace RalroNix.UsualClass
                 for (int i = 0; i < MainFrm.m_ComData.m_Modbus.Read.len; i++)
                 {
                     secName = "M_ModbusRule_M_ModbusRuleRead_DEVFUNCINFO";
-                    keyValue = "dev[" + i.ToString() + "]_TarId";
-                    INIHelper.Write("M_ModbusRule_M_ModbusRuleRead_DEVFUNCINFO", keyValue, MainFrm.m_ComData.m_Modbus.Read.dev[i].TarId.ToString(), strFilePath);
+                    keyName = "dev[" + i.ToString() + "]_TarId";
+                    INIHelper.Write("M_ModbusRule_M_ModbusRuleRead_DEVFUNCINFO", keyName, MainFrm.m_ComData.m_Modbus.Read.dev[i].TarId.ToString(), strFilePath);
 
 
-                    keyValue = "dev[" + i.ToString() + "]_cmd";
-                    INIHelper.Write("M_ModbusRule_M_ModbusRuleRead_DEVFUNCINFO", keyValue, MainFrm.m_ComData.m_Modbus.Read.dev[i].cmd.ToString(), strFilePath);
+                    keyName = "dev[" + i.ToString() + "]_cmd";
+                    INIHelper.Write("M_ModbusRule_M_ModbusRuleRead_DEVFUNCINFO", keyName, MainFrm.m_ComData.m_Modbus.Read.dev[i].cmd.ToString(), strFilePath);
 
-                    keyValue = "dev[" + i.ToString() + "]_StartAddr";
-                    INIHelper.Write("M_ModbusRule_M_ModbusRuleRead_DEVFUNCINFO", keyValue, MainFrm.m_ComData.m_Modbus.Read.dev[i].StartAddr.ToString(), strFilePath);
+                    keyName = "dev[" + i.ToString() + "]_StartAddr";
+                    INIHelper.Write("M_ModbusRule_M_ModbusRuleRead_DEVFUNCINFO", keyName, MainFrm.m_ComData.m_Modbus.Read.dev[i].StartAddr.ToString(), strFilePath);
 
-                    keyValue = "dev[" + i.ToString() + "]_no";
-                    INIHelper.Write("M_ModbusRule_M_ModbusRuleRead_DEVFUNCINFO", keyValue, MainFrm.m_ComData.m_Modbus.Read.dev[i].no.ToString(), strFilePath);
+                    keyName = "dev[" + i.ToString() + "]_no";
+                    INIHelper.Write("M_ModbusRule_M_ModbusRuleRead_DEVFUNCINFO", keyName, MainFrm.m_ComData.m_Modbus.Read.dev[i].no.ToString(), strFilePath);
 
-                    keyValue = "dev[" + i.ToString() + "]_mapping";
-                    INIHelper.Write("M_ModbusRule_M_ModbusRuleRead_DEVFUNCINFO", keyValue, MainFrm.m_ComData.m_Modbus.Read.dev[i].mapping.ToString(), strFilePath);
+                    keyName = "dev[" + i.ToString() + "]_mapping";
+                    INIHelper.Write("M_ModbusRule_M_ModbusRuleRead_DEVFUNCINFO", keyName, MainFrm.m_ComData.m_Modbus.Read.dev[i].mapping.ToString(), strFilePath);
 
-                    keyValue = "dev[" + i.ToString() + "]_index";
-                    INIHelper.Write("M_ModbusRule_M_ModbusRuleRead_DEVFUNCINFO", keyValue, MainFrm.m_ComData.m_Modbus.Read.dev[i].index.ToString(), strFilePath);
+                    keyName = "dev[" + i.ToString() + "]_index";
+                    INIHelper.Write("M_ModbusRule_M_ModbusRuleRead_DEVFUNCINFO", keyName, MainFrm.m_ComData.m_Modbus.Read.dev[i].index.ToString(), strFilePath);
                 }
 
                 INIHelper.Write("M_ModbusRule_M_ModbusRuleWrite", "len", MainFrm.m_ComData.m_Modbus.Write.len.ToString(), strFilePath);
                 for (int i = 0; i < MainFrm.m_ComData.m_Modbus.Write.len; i++)
                 {
                     secName = "M_ModbusRule_M_ModbusRuleWrite_DEVFUNCINFO";
-                    keyValue = "dev[" + i.ToString() + "]_TarId";
-                    INIHelper.Write("M_ModbusRule_M_ModbusRuleWrite_DEVFUNCINFO", keyValue, MainFrm.m_ComData.m_Modbus.Write.dev[i].TarId.ToString(), strFilePath);
+                    keyName = "dev[" + i.ToString() + "]_TarId";
+                    INIHelper.Write("M_ModbusRule_M_ModbusRuleWrite_DEVFUNCINFO", keyName, MainFrm.m_ComData.m_Modbus.Write.dev[i].TarId.ToString(), strFilePath);
 
 
-                    keyValue = "dev[" + i.ToString() + "]_cmd";
-                    INIHelper.Write("M_ModbusRule_M_ModbusRuleWrite_DEVFUNCINFO", keyValue, MainFrm.m_ComData.m_Modbus.Write.dev[i].cmd.ToString(), strFilePath);
+                    keyName = "dev[" + i.ToString() + "]_cmd";
+                    INIHelper.Write("M_ModbusRule_M_ModbusRuleWrite_DEVFUNCINFO", keyName, MainFrm.m_ComData.m_Modbus.Write.dev[i].cmd.ToString(), strFilePath);
 
-                    keyValue = "dev[" + i.ToString() + "]_StartAddr";
-                    INIHelper.Write("M_ModbusRule_M_ModbusRuleWrite_DEVFUNCINFO", keyValue, MainFrm.m_ComData.m_Modbus.Write.dev[i].StartAddr.ToString(), strFilePath);
+                    keyName = "dev[" + i.ToString() + "]_StartAddr";
+                    INIHelper.Write("M_ModbusRule_M_ModbusRuleWrite_DEVFUNCINFO", keyName, MainFrm.m_ComData.m_Modbus.Write.dev[i].StartAddr.ToString(), strFilePath);
 
-                    keyValue = "dev[" + i.ToString() + "]_no";
-                    INIHelper.Write("M_ModbusRule_M_ModbusRuleWrite_DEVFUNCINFO", keyValue, MainFrm.m_ComData.m_Modbus.Write.dev[i].no.ToString(), strFilePath);
+                    keyName = "dev[" + i.ToString() + "]_no";
+                    INIHelper.Write("M_ModbusRule_M_ModbusRuleWrite_DEVFUNCINFO", keyName, MainFrm.m_ComData.m_Modbus.Write.dev[i].no.ToString(), strFilePath);
 
-                    keyValue = "dev[" + i.ToString() + "]_mapping";
-                    INIHelper.Write("M_ModbusRule_M_ModbusRuleWrite_DEVFUNCINFO", keyValue, MainFrm.m_ComData.m_Modbus.Write.dev[i].mapping.ToString(), strFilePath);
+                    keyName = "dev[" + i.ToString() + "]_mapping";
+                    INIHelper.Write("M_ModbusRule_M_ModbusRuleWrite_DEVFUNCINFO", keyName, MainFrm.m_ComData.m_Modbus.Write.dev[i].mapping.ToString(), strFilePath);
 
-                    keyValue = "dev[" + i.ToString() + "]_index";
-                    INIHelper.Write("M_ModbusRule_M_ModbusRuleWrite_DEVFUNCINFO", keyValue, MainFrm.m_ComData.m_Modbus.Write.dev[i].index.ToString(), strFilePath);
+                    keyName = "dev[" + i.ToString() + "]_index";
+                    INIHelper.Write("M_ModbusRule_M_ModbusRuleWrite_DEVFUNCINFO", keyName, MainFrm.m_ComData.m_Modbus.Write.dev[i].index.ToString(), strFilePath);
                 }
 
             }
@@ -448,16 +448,16 @@ namespace RalroNix.UsualClass
             {
 
                 secName = "M_Net";
-                keyValue = "upip[" + 0.ToString() + "]";
+                keyName = "upip[0]";
                 string upipdata1 = string.Empty;
                 string upipdata2 = string.Empty;
 
                 upipdata1 = Encoding.Default.GetString(MainFrm.m_ComData.m_Net.upip[0].Upip);                                                                         //把服务器1ip字节流转成字符串
                 upipdata2 = Encoding.Default.GetString(MainFrm.m_ComData.m_Net.upip[1].Upip);                                                                         //把服务器2ip字节流转成字符串
 
-                INIHelper.Write(secName, keyValue, upipdata1, strFilePath);                                                                                             //保存服务器1ip
-                keyValue = "upip[" + 1.ToString() + "]";
-                INIHelper.Write(secName, keyValue, upipdata2, strFilePath);                                                                                             //保存服务器2ip
+                INIHelper.Write(secName, keyName, upipdata1, strFilePath);                                                                                             //保存服务器1ip
+                keyName = "upip[1]";
+                INIHelper.Write(secName, keyName, upipdata2, strFilePath);                                                                                             //保存服务器2ip
 
                 INIHelper.Write(secName, "upport1", MainFrm.m_ComData.m_Net.upport[0].ToString(), strFilePath);
                 INIHelper.Write(secName, "upport2", MainFrm.m_ComData.m_Net.upport[1].ToString(), strFilePath);
@@ -471,14 +471,14 @@ namespace RalroNix.UsualClass
                 {
                     for (int j = 0; j < 4; j++)
                     {
-                        keyValue = "slaveip[" + i.ToString() + "][" + j.ToString() + "]";
-                        INIHelper.Write(secName, keyValue, MainFrm.m_ComData.m_Net.slaveip[i].Slaveip[j].ToString(), strFilePath);
+                        keyName = "slaveip[" + i.ToString() + "][" + j.ToString() + "]";
+                        INIHelper.Write(secName, keyName, MainFrm.m_ComData.m_Net.slaveip[i].Slaveip[j].ToString(), strFilePath);
                     }
                 }
                 for (int j = 0; j < 5; j++)
                 {
-                    keyValue = "slaveport[" + j.ToString() + "]";
-                    INIHelper.Write(secName, keyValue, MainFrm.m_ComData.m_Net.slaveport[j].ToString(), strFilePath);
+                    keyName = "slaveport[" + j.ToString() + "]";
+                    INIHelper.Write(secName, keyName, MainFrm.m_ComData.m_Net.slaveport[j].ToString(), strFilePath);
                 }
                 INIHelper.Write(secName, "report", MainFrm.m_ComData.m_Net.report.ToString(), strFilePath);
 
@@ -500,85 +500,74 @@ namespace RalroNix.UsualClass
             {
                 secName = "M_NetDataPacks";
                 string buf1 = string.Empty;
-                INIHelper.Write(secName, "NetPackReg" + 0.ToString() + "_type", MainFrm.m_ComData.m_NetDataPacks.NetPackReg1.type.ToString(), strFilePath);
+                INIHelper.Write(secName, "NetPackReg0_type", MainFrm.m_ComData.m_NetDataPacks.NetPackReg1.type.ToString(), strFilePath);
 
-                INIHelper.Write(secName, "NetPackReg" + 0.ToString() + "_len", MainFrm.m_ComData.m_NetDataPacks.NetPackReg1.len.ToString(), strFilePath);
+                INIHelper.Write(secName, "NetPackReg0_len", MainFrm.m_ComData.m_NetDataPacks.NetPackReg1.len.ToString(), strFilePath);
 
-                buf1 = string.Empty;
                 buf1 = Encoding.Default.GetString(MainFrm.m_ComData.m_NetDataPacks.NetPackReg1.content);
-                INIHelper.Write(secName, "NetPackReg" + 0.ToString() + "_content", buf1, strFilePath);
+                INIHelper.Write(secName, "NetPackReg0_content", buf1, strFilePath);
 
-                INIHelper.Write(secName, "NetPackRegResp" + 0.ToString() + "_type", MainFrm.m_ComData.m_NetDataPacks.NetPackRegResp1.type.ToString(), strFilePath);
+                INIHelper.Write(secName, "NetPackRegResp0_type", MainFrm.m_ComData.m_NetDataPacks.NetPackRegResp1.type.ToString(), strFilePath);
 
-                INIHelper.Write(secName, "NetPackRegResp" + 0.ToString() + "_len", MainFrm.m_ComData.m_NetDataPacks.NetPackRegResp1.len.ToString(), strFilePath);
+                INIHelper.Write(secName, "NetPackRegResp0_len", MainFrm.m_ComData.m_NetDataPacks.NetPackRegResp1.len.ToString(), strFilePath);
 
-                buf1 = string.Empty;
                 buf1 = Encoding.Default.GetString(MainFrm.m_ComData.m_NetDataPacks.NetPackRegResp1.content);
-                INIHelper.Write(secName, "NetPackRegResp" + 0.ToString() + "_content", buf1, strFilePath);
+                INIHelper.Write(secName, "NetPackRegResp0_content", buf1, strFilePath);
 
-                INIHelper.Write(secName, "NetPackHeart" + 0.ToString() + "_type", MainFrm.m_ComData.m_NetDataPacks.NetPackHeart1.type.ToString(), strFilePath);
+                INIHelper.Write(secName, "NetPackHeart0_type", MainFrm.m_ComData.m_NetDataPacks.NetPackHeart1.type.ToString(), strFilePath);
 
-                INIHelper.Write(secName, "NetPackHeart" + 0.ToString() + "_len", MainFrm.m_ComData.m_NetDataPacks.NetPackHeart1.len.ToString(), strFilePath);
+                INIHelper.Write(secName, "NetPackHeart0_len", MainFrm.m_ComData.m_NetDataPacks.NetPackHeart1.len.ToString(), strFilePath);
 
-                buf1 = string.Empty;
                 buf1 = Encoding.Default.GetString(MainFrm.m_ComData.m_NetDataPacks.NetPackHeart1.content);
-                INIHelper.Write(secName, "NetPackHeart" + 0.ToString() + "_content", buf1, strFilePath);
+                INIHelper.Write(secName, "NetPackHeart0_content", buf1, strFilePath);
 
-                INIHelper.Write(secName, "NetPackHeartResp" + 0.ToString() + "_type", MainFrm.m_ComData.m_NetDataPacks.NetPackHeartResp1.type.ToString(), strFilePath);
+                INIHelper.Write(secName, "NetPackHeartResp0_type", MainFrm.m_ComData.m_NetDataPacks.NetPackHeartResp1.type.ToString(), strFilePath);
 
-                INIHelper.Write(secName, "NetPackHeartResp" + 0.ToString() + "_len", MainFrm.m_ComData.m_NetDataPacks.NetPackHeartResp1.len.ToString(), strFilePath);
+                INIHelper.Write(secName, "NetPackHeartResp0_len", MainFrm.m_ComData.m_NetDataPacks.NetPackHeartResp1.len.ToString(), strFilePath);
 
-                buf1 = string.Empty;
                 buf1 = Encoding.Default.GetString(MainFrm.m_ComData.m_NetDataPacks.NetPackHeartResp1.content);
-                INIHelper.Write(secName, "NetPackHeartResp" + 0.ToString() + "_content", buf1, strFilePath);
+                INIHelper.Write(secName, "NetPackHeartResp0_content", buf1, strFilePath);
 
-                INIHelper.Write(secName, "NetPackDisConn" + 0.ToString() + "_type", MainFrm.m_ComData.m_NetDataPacks.NetPackDisConn1.type.ToString(), strFilePath);
+                INIHelper.Write(secName, "NetPackDisConn0_type", MainFrm.m_ComData.m_NetDataPacks.NetPackDisConn1.type.ToString(), strFilePath);
 
-                INIHelper.Write(secName, "NetPackDisConn" + 0.ToString() + "_len", MainFrm.m_ComData.m_NetDataPacks.NetPackDisConn1.len.ToString(), strFilePath);
+                INIHelper.Write(secName, "NetPackDisConn0_len", MainFrm.m_ComData.m_NetDataPacks.NetPackDisConn1.len.ToString(), strFilePath);
 
-                buf1 = string.Empty;
                 buf1 = Encoding.Default.GetString(MainFrm.m_ComData.m_NetDataPacks.NetPackDisConn1.content);
-                INIHelper.Write(secName, "NetPackDisConn" + 0.ToString() + "_content", buf1, strFilePath);
+                INIHelper.Write(secName, "NetPackDisConn0_content", buf1, strFilePath);
 
-                buf1 = string.Empty;
-                INIHelper.Write(secName, "NetPackReg" + 1.ToString() + "_type", MainFrm.m_ComData.m_NetDataPacks.NetPackReg2.type.ToString(), strFilePath);
+                INIHelper.Write(secName, "NetPackReg1_type", MainFrm.m_ComData.m_NetDataPacks.NetPackReg2.type.ToString(), strFilePath);
 
-                INIHelper.Write(secName, "NetPackReg" + 1.ToString() + "_len", MainFrm.m_ComData.m_NetDataPacks.NetPackReg2.len.ToString(), strFilePath);
+                INIHelper.Write(secName, "NetPackReg1_len", MainFrm.m_ComData.m_NetDataPacks.NetPackReg2.len.ToString(), strFilePath);
 
-                buf1 = string.Empty;
                 buf1 = Encoding.Default.GetString(MainFrm.m_ComData.m_NetDataPacks.NetPackReg2.content);
-                INIHelper.Write(secName, "NetPackReg" + 1.ToString() + "_content", buf1, strFilePath);
+                INIHelper.Write(secName, "NetPackReg1_content", buf1, strFilePath);
 
-                INIHelper.Write(secName, "NetPackRegResp" + 1.ToString() + "_type", MainFrm.m_ComData.m_NetDataPacks.NetPackRegResp2.type.ToString(), strFilePath);
+                INIHelper.Write(secName, "NetPackRegResp1_type", MainFrm.m_ComData.m_NetDataPacks.NetPackRegResp2.type.ToString(), strFilePath);
 
-                INIHelper.Write(secName, "NetPackRegResp" + 1.ToString() + "_len", MainFrm.m_ComData.m_NetDataPacks.NetPackRegResp2.len.ToString(), strFilePath);
+                INIHelper.Write(secName, "NetPackRegResp1_len", MainFrm.m_ComData.m_NetDataPacks.NetPackRegResp2.len.ToString(), strFilePath);
 
-                buf1 = string.Empty;
                 buf1 = Encoding.Default.GetString(MainFrm.m_ComData.m_NetDataPacks.NetPackRegResp2.content);
-                INIHelper.Write(secName, "NetPackRegResp" + 1.ToString() + "_content", buf1, strFilePath);
+                INIHelper.Write(secName, "NetPackRegResp1_content", buf1, strFilePath);
 
-                INIHelper.Write(secName, "NetPackHeart" + 1.ToString() + "_type", MainFrm.m_ComData.m_NetDataPacks.NetPackHeart2.type.ToString(), strFilePath);
+                INIHelper.Write(secName, "NetPackHeart1_type", MainFrm.m_ComData.m_NetDataPacks.NetPackHeart2.type.ToString(), strFilePath);
 
-                INIHelper.Write(secName, "NetPackHeart" + 1.ToString() + "_len", MainFrm.m_ComData.m_NetDataPacks.NetPackHeart2.len.ToString(), strFilePath);
+                INIHelper.Write(secName, "NetPackHeart1_len", MainFrm.m_ComData.m_NetDataPacks.NetPackHeart2.len.ToString(), strFilePath);
 
-                buf1 = string.Empty;
                 buf1 = Encoding.Default.GetString(MainFrm.m_ComData.m_NetDataPacks.NetPackHeart2.content);
-                INIHelper.Write(secName, "NetPackHeart" + 1.ToString() + "_content", buf1, strFilePath);
+                INIHelper.Write(secName, "NetPackHeart1_content", buf1, strFilePath);
 
-                INIHelper.Write(secName, "NetPackHeartResp" + 1.ToString() + "_type", MainFrm.m_ComData.m_NetDataPacks.NetPackHeartResp2.type.ToString(), strFilePath);
-                INIHelper.Write(secName, "NetPackHeartResp" + 1.ToString() + "_len", MainFrm.m_ComData.m_NetDataPacks.NetPackHeartResp2.len.ToString(), strFilePath);
+                INIHelper.Write(secName, "NetPackHeartResp1_type", MainFrm.m_ComData.m_NetDataPacks.NetPackHeartResp2.type.ToString(), strFilePath);
+                INIHelper.Write(secName, "NetPackHeartResp1_len", MainFrm.m_ComData.m_NetDataPacks.NetPackHeartResp2.len.ToString(), strFilePath);
 
-                buf1 = string.Empty;
                 buf1 = Encoding.Default.GetString(MainFrm.m_ComData.m_NetDataPacks.NetPackHeartResp2.content);
-                INIHelper.Write(secName, "NetPackHeartResp" + 1.ToString() + "_content", buf1, strFilePath);
+                INIHelper.Write(secName, "NetPackHeartResp1_content", buf1, strFilePath);
 
-                INIHelper.Write(secName, "NetPackDisConn" + 1.ToString() + "_type", MainFrm.m_ComData.m_NetDataPacks.NetPackDisConn2.type.ToString(), strFilePath);
+                INIHelper.Write(secName, "NetPackDisConn1_type", MainFrm.m_ComData.m_NetDataPacks.NetPackDisConn2.type.ToString(), strFilePath);
 
-                INIHelper.Write(secName, "NetPackDisConn" + 1.ToString() + "_len", MainFrm.m_ComData.m_NetDataPacks.NetPackDisConn2.len.ToString(), strFilePath);
+                INIHelper.Write(secName, "NetPackDisConn1_len", MainFrm.m_ComData.m_NetDataPacks.NetPackDisConn2.len.ToString(), strFilePath);
 
-                buf1 = string.Empty;
                 buf1 = Encoding.Default.GetString(MainFrm.m_ComData.m_NetDataPacks.NetPackDisConn2.content);
-                INIHelper.Write(secName, "NetPackDisConn" + 1.ToString() + "_content", buf1, strFilePath);
+                INIHelper.Write(secName, "NetPackDisConn1_content", buf1, strFilePath);
             }
             catch
             {
