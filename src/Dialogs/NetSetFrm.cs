@@ -44,7 +44,7 @@ namespace RalroNix.Dialogs
         private GroupBox groupBox1;
 
         private byte[] m_SlaveIP = new byte[5] ;
-        int m_nStreaty = 0;
+        int m_nStrategy = 0;
         string[] MQTT_Str = new string[5];
         public NetSetFrm()
         {
@@ -244,7 +244,7 @@ namespace RalroNix.Dialogs
                 groupBox1.Text = "IP Acquisition Options";
                 groupBox2.Text = "TCP Client/Slave settings";
             }
-            cboStrategy.SelectedIndex = m_nStreaty;
+            cboStrategy.SelectedIndex = m_nStrategy;
         }
 
         public void Init()
@@ -264,7 +264,7 @@ namespace RalroNix.Dialogs
             cboCanHeartBeatACK2.SelectedIndex = 0;
             cboCanDisconnect2.SelectedIndex = 0;
             cboStrategy.SelectedIndex = 0;
-            m_nStreaty = 0;
+            m_nStrategy = 0;
         }
 
         /// <summary>
@@ -743,7 +743,7 @@ namespace RalroNix.Dialogs
                 try
                 {
                     cboStrategy.SelectedIndex = MainFrm.m_ComData.m_Net.strategy;
-                    m_nStreaty = cboStrategy.SelectedIndex;
+                    m_nStrategy = cboStrategy.SelectedIndex;
                     tbReSendTime.Text = MainFrm.m_ComData.m_Net.resend.ToString();
                     tbHBTime.Text = MainFrm.m_ComData.m_Net.hb_time.ToString();
                     tbREConnectTime.Text = MainFrm.m_ComData.m_Net.re_time.ToString();
@@ -751,7 +751,7 @@ namespace RalroNix.Dialogs
                 catch
                 {
                     cboStrategy.SelectedIndex = 0;
-                    m_nStreaty = 0;
+                    m_nStrategy = 0;
                     tbReSendTime.Text = "0";
                     tbHBTime.Text = "0";
                     tbREConnectTime.Text = "0";
@@ -849,16 +849,13 @@ namespace RalroNix.Dialogs
                 {
                     MainFrm.m_ComData.m_Net.hb_time = 0;
                 }
-                MainFrm.m_ComData.m_Net.strategy = Convert.ToByte(m_nStreaty);
+                MainFrm.m_ComData.m_Net.strategy = Convert.ToByte(m_nStrategy);
                 //连接参数1
                 string Ip1 = tbCenIP1.Text;
                 string Ip2 = tbCenIP2.Text;
 
-                byte[] ips1 = new byte[40];
-                byte[] ips2 = new byte[40];
-
-                ips1 = MainFrm.m_Tool.GetFixLengthByte16(Ip1, 40);
-                ips2 = MainFrm.m_Tool.GetFixLengthByte16(Ip2, 40);
+                byte[] ips1 = MainFrm.m_Tool.GetFixLengthByte16(Ip1, 40);
+                byte[] ips2 = MainFrm.m_Tool.GetFixLengthByte16(Ip2, 40);
 
                 for (int i = 0; i < 40; i++)
                 {
@@ -1174,7 +1171,6 @@ namespace RalroNix.Dialogs
                 #endregion
 
                 string temp = string.Empty;
-                string temp1 = string.Empty;
                 #region 包参数1
                 try
                 {
@@ -1452,7 +1448,7 @@ namespace RalroNix.Dialogs
                     int iIHex = cboCenRegister1.SelectedIndex;
                     if (iIHex == 1)
                     {
-                        tbCenRegister1.Text = MainFrm.m_Tool.AsciiToHexstr(tbCenRegister1.Text.ToString());
+                        tbCenRegister1.Text = MainFrm.m_Tool.AsciiToHexstr(tbCenRegister1.Text);
 
                     }
                     else
@@ -1482,7 +1478,7 @@ namespace RalroNix.Dialogs
                     int iIHex = cboCanRegisterACK1.SelectedIndex;
                     if (iIHex == 1)
                     {
-                        tbCanRegisterACK1.Text = MainFrm.m_Tool.AsciiToHexstr(tbCanRegisterACK1.Text.ToString());
+                        tbCanRegisterACK1.Text = MainFrm.m_Tool.AsciiToHexstr(tbCanRegisterACK1.Text);
 
                     }
                     else
@@ -1512,7 +1508,7 @@ namespace RalroNix.Dialogs
                     int iIHex = cboCanHeartBeat1.SelectedIndex;
                     if (iIHex == 1)
                     {
-                        tbCanHeartBeat1.Text = MainFrm.m_Tool.AsciiToHexstr(tbCanHeartBeat1.Text.ToString());
+                        tbCanHeartBeat1.Text = MainFrm.m_Tool.AsciiToHexstr(tbCanHeartBeat1.Text);
 
                     }
                     else
@@ -1542,7 +1538,7 @@ namespace RalroNix.Dialogs
                     int iIHex = cboCanHeartBeatACK1.SelectedIndex;
                     if (iIHex == 1)
                     {
-                        tbCanHeartBeatACK1.Text = MainFrm.m_Tool.AsciiToHexstr(tbCanHeartBeatACK1.Text.ToString());
+                        tbCanHeartBeatACK1.Text = MainFrm.m_Tool.AsciiToHexstr(tbCanHeartBeatACK1.Text);
 
                     }
                     else
@@ -1572,7 +1568,7 @@ namespace RalroNix.Dialogs
                     int iIHex = cboCanDisconnect1.SelectedIndex;
                     if (iIHex == 1)
                     {
-                        tbCanDisconnect1.Text = MainFrm.m_Tool.AsciiToHexstr(tbCanDisconnect1.Text.ToString());
+                        tbCanDisconnect1.Text = MainFrm.m_Tool.AsciiToHexstr(tbCanDisconnect1.Text);
 
                     }
                     else
@@ -1603,7 +1599,7 @@ namespace RalroNix.Dialogs
                     int iIHex = cboCenRegister2.SelectedIndex;
                     if (iIHex == 1)
                     {
-                        tbCenRegister2.Text = MainFrm.m_Tool.AsciiToHexstr(tbCenRegister2.Text.ToString());
+                        tbCenRegister2.Text = MainFrm.m_Tool.AsciiToHexstr(tbCenRegister2.Text);
 
                     }
                     else
@@ -1633,7 +1629,7 @@ namespace RalroNix.Dialogs
                     int iIHex = cboCanRegisterACK2.SelectedIndex;
                     if (iIHex == 1)
                     {
-                        tbCanRegisterACK2.Text = MainFrm.m_Tool.AsciiToHexstr(tbCanRegisterACK2.Text.ToString());
+                        tbCanRegisterACK2.Text = MainFrm.m_Tool.AsciiToHexstr(tbCanRegisterACK2.Text);
 
                     }
                     else
@@ -1663,7 +1659,7 @@ namespace RalroNix.Dialogs
                     int iIHex = cboCanHeartBeat2.SelectedIndex;
                     if (iIHex == 1)
                     {
-                        tbCanHeartBeat2.Text = MainFrm.m_Tool.AsciiToHexstr(tbCanHeartBeat2.Text.ToString());
+                        tbCanHeartBeat2.Text = MainFrm.m_Tool.AsciiToHexstr(tbCanHeartBeat2.Text);
 
                     }
                     else
@@ -1693,7 +1689,7 @@ namespace RalroNix.Dialogs
                     int iIHex = cboCanHeartBeatACK2.SelectedIndex;
                     if (iIHex == 1)
                     {
-                        tbCanHeartBeatACK2.Text = MainFrm.m_Tool.AsciiToHexstr(tbCanHeartBeatACK2.Text.ToString());
+                        tbCanHeartBeatACK2.Text = MainFrm.m_Tool.AsciiToHexstr(tbCanHeartBeatACK2.Text);
 
                     }
                     else
@@ -1723,7 +1719,7 @@ namespace RalroNix.Dialogs
                     int iIHex = cboCanDisconnect2.SelectedIndex;
                     if (iIHex == 1)
                     {
-                        tbCanDisconnect2.Text = MainFrm.m_Tool.AsciiToHexstr(tbCanDisconnect2.Text.ToString());
+                        tbCanDisconnect2.Text = MainFrm.m_Tool.AsciiToHexstr(tbCanDisconnect2.Text);
 
                     }
                     else
@@ -1747,7 +1743,7 @@ namespace RalroNix.Dialogs
 
         private void cboStrategy_SelectedIndexChanged(object sender, EventArgs e)
         {
-            m_nStreaty = cboStrategy.SelectedIndex;
+            m_nStrategy = cboStrategy.SelectedIndex;
         }
 
         private void FrmStyleChange(ComboBox combo, TextBox textBox, KeyPressEventArgs e)
@@ -1755,7 +1751,7 @@ namespace RalroNix.Dialogs
             if (combo.SelectedIndex == 1)
             {
                 //Hex
-                if (e.KeyChar != (byte)' ')
+                if (e.KeyChar != ' ')
                 {
                     if ((e.KeyChar >= 'a' && e.KeyChar <= 'f') || (e.KeyChar >= 'A' && e.KeyChar <= 'F') || (e.KeyChar >= '0' && e.KeyChar <= '9') || e.KeyChar == ' ' || e.KeyChar == 16 || e.KeyChar == 8 || e.KeyChar == 3 || e.KeyChar == 22 || e.KeyChar == 24)
                     {
@@ -1777,7 +1773,7 @@ namespace RalroNix.Dialogs
                 }
                 else
                 {
-                    if (e.KeyChar == (byte)' ')
+                    if (e.KeyChar == ' ')
                     {
                         if ((textBox.Text.Replace(" ", "").Length % 2) == 1)
                         {
