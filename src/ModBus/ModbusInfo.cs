@@ -224,8 +224,7 @@ namespace RalroNix.ModBus
 
         public int GetNetDataSize()
         {
-            M_NetDataPack tans = new M_NetDataPack();
-            return Marshal.SizeOf(tans.GetType());
+            return Marshal.SizeOf(typeof(M_NetDataPack));
         }
 
         public int GetNetDataAddr1(int d)

@@ -484,7 +484,7 @@ namespace RalroNix.ModBus
             IPHostEntry ipEntry = Dns.GetHostEntry(strHostName);
             foreach (IPAddress ipAddress in ipEntry.AddressList)
             {
-                if (ipAddress.AddressFamily.ToString() == "InterNetwork") //相应IP
+                if (ipAddress.AddressFamily == AddressFamily.InterNetwork) //相应IP
                 {
                     num++;
                 }
@@ -505,7 +505,7 @@ namespace RalroNix.ModBus
             string ip = "";
             foreach (IPAddress ipAddress in ipEntry.AddressList)
             {
-                if (ipAddress.AddressFamily.ToString() == "InterNetwork") //相应IP
+                if (ipAddress.AddressFamily == AddressFamily.InterNetwork) //相应IP
                 {
                     num++;
                     ip = ipAddress.ToString();

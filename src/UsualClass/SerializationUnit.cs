@@ -49,8 +49,8 @@ namespace RalroNix.UsualClass
                 return null;
 
             MemoryStream stream = new MemoryStream();
-            BinaryFormatter formater = new BinaryFormatter();
-            formater.Serialize(stream, dic);
+            BinaryFormatter formatter = new BinaryFormatter();
+            formatter.Serialize(stream, dic);
             stream.Position = 0;
             byte[] bytes = new byte[stream.Length];
             stream.Read(bytes, 0, bytes.Length);
