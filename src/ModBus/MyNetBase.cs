@@ -797,8 +797,8 @@ namespace RalroNix.ModBus
             SendData = new byte[len + 9];
             SendData[indx++] = SlaveAddr;
             SendData[indx++] = FunCode;
-            SendData[indx++] = (byte)((reg) >> 8);
-            SendData[indx++] = (byte)((reg) & 0xff);
+            SendData[indx++] = (byte)(reg >> 8);
+            SendData[indx++] = (byte)(reg & 0xff);
             SendData[indx++] = (byte)((len / 2) >> 8);
             SendData[indx++] = (byte)((len / 2) & 0xff);
             SendData[indx++] = (byte)len;
@@ -1066,7 +1066,7 @@ namespace RalroNix.ModBus
             }
             else
             {
-                bool IsRegRange = ((((HighNum == 0x80) || (HighNum == 0x81)) || (HighNum == 0x82)) || (HighNum == 0x83)) || (HighNum == 0x84);
+                bool IsRegRange = HighNum == 0x80 || HighNum == 0x81 || HighNum == 0x82 || HighNum == 0x83 || HighNum == 0x84;
                 if (IsRegRange && Style == 1)
                 {
                     SendString = new byte[12];
@@ -1145,7 +1145,7 @@ namespace RalroNix.ModBus
             SendString[3] = LowBit;
             SendString[4] = VerHigh;
             SendString[5] = VerLow;
-            byte[] bys = MainFrm.m_Tool.strToToHexByte1(Value.ToString());
+            byte[] bys = MainFrm.m_Tool.strToToHexByte1(Value);
             for (int i = 0; i < bys.Length; i++)
             {
                 SendString[6 + i] = bys[i];
