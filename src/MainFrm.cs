@@ -32,7 +32,7 @@ namespace RalroNix
         };
         public static int CurrDeviceNum = 0;    //当前设备类型序号
         public static int CurrDeviceVer = 0;    //当前设备版本号
-        public static COMSRTUCTDTA m_ComData = NewStruct<COMSRTUCTDTA>();                      //配置数据
+        public static COMSTRUCTDATA m_ComData = NewStruct<COMSTRUCTDATA>();                      //配置数据
         public static M_NetDataPack[] m_NetDataPackArr1 = NewPacks();                          //服务器1的五个数据包
         public static M_NetDataPack[] m_NetDataPackArr2 = NewPacks();                          //服务器2的五个数据包
         public static Settings m_Settings = new Settings();                                    //配置文件与登录密码

@@ -118,7 +118,7 @@ namespace RalroNix.ModBus
         public byte[] sdns;     //备选DNS
     }
 
-    public struct COMSRTUCTDTA
+    public struct COMSTRUCTDATA
     {
         public M_Config m_Config;
         public M_ModbusRule m_Modbus;

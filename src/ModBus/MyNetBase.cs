@@ -1462,7 +1462,7 @@ namespace RalroNix.ModBus
         /// <param name="LowNum"></param>
         /// <param name="addr"></param>
         /// <returns></returns>
-        public byte[] SetFlashReadData_upgarde(byte HighBit, byte LowBit, byte HighNum, byte LowNum, int addr)
+        public byte[] SetFlashReadData_upgrade(byte HighBit, byte LowBit, byte HighNum, byte LowNum, int addr)
         {
             byte[] SendString = new byte[10];
             byte[] CRCArray = new byte[2];
