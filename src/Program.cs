@@ -19,6 +19,7 @@ namespace RalroNix
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new MainFrm());
+            MainFrm.m_Land.Dispose();   //释放登录窗口，否则退出时终结它弹出过的消息框会让它用已失效的字体重新布局
             Environment.Exit(0);    //搜索后接收线程仍在运行，直接结束进程
         }
     }
