@@ -340,7 +340,7 @@ namespace RalroNix.ModBus
 
                 try
                 {
-                    MainFrm.SleepOnTime(1, 10,true);
+                    MainFrm.SleepOnTime(1, 10,false);
                     if ( MyNetBase.m_UdpBroadcastClient==null|| visitNum < 0|| visitNum >= MyNetBase.m_UdpBroadcastClient.Length ||MyNetBase.m_UdpBroadcastClient[visitNum] == null){
 
                         if (MainFrm.m_LangeageSelect == Language.Chinese)
